@@ -1,0 +1,15 @@
+using UnityEngine;
+public class DontDestroy : MonoBehaviour
+{
+    // Use this for initialization
+    void Start()
+    {
+        DontDestroyOnLoad(transform.gameObject);
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+}
