@@ -310,7 +310,7 @@ public partial class CollisionCheck :MonoBehaviour {
             StaticVariables.coffee1CollideChar1 = false;
             StaticVariables.coffee2CollideChar1 = false;
             StaticVariables.steak1Collide1Char1 = false;
-            StaticVariables.steak2Collide2Char1 = false;
+            StaticVariables.steak1Collide2Char1 = false;
         }
         else if (gobject.name == "Maincharacter2")
         {
@@ -336,7 +336,7 @@ public partial class CollisionCheck :MonoBehaviour {
             StaticVariables.coffee1CollideChar2 = false;
             StaticVariables.coffee2CollideChar2 = false;
             StaticVariables.steak1Collide1Char2 = false;
-            StaticVariables.steak2Collide2Char2 = false;
+            StaticVariables.steak1Collide2Char2 = false;
         }
         else if (gobject.name == "Maincharacter3")
         {
@@ -362,7 +362,7 @@ public partial class CollisionCheck :MonoBehaviour {
             StaticVariables.coffee1CollideChar3 = false;
             StaticVariables.coffee2CollideChar3 = false;
             StaticVariables.steak1Collide1Char3 = false;
-            StaticVariables.steak2Collide2Char3 = false;
+            StaticVariables.steak1Collide2Char3 = false;
         }
         else if (gobject.name == "Maincharacter4")
         {
@@ -390,7 +390,7 @@ public partial class CollisionCheck :MonoBehaviour {
             StaticVariables.coffee1CollideChar4 = false;
             StaticVariables.coffee2CollideChar4 = false;
             StaticVariables.steak1Collide1Char4 = false;
-            StaticVariables.steak2Collide2Char4 = false;
+            StaticVariables.steak1Collide2Char4 = false;
         }    
             
         StaticVariables.lastCustomerTimeIn = GamePlayScript.runningTime + 1f;

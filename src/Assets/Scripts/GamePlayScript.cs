@@ -3,7 +3,7 @@ using System.Collections;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using System;
-using SelteMex;
+using GssAdSdk;
 
 public class GamePlayScript : MonoBehaviour {
 	
@@ -159,7 +159,7 @@ public class GamePlayScript : MonoBehaviour {
 
 	}
 	public void OnFinishedPopup(){
-		SelteMex.MelrovikAds.getInterestitial ("Pause");
+		GssAdSdk.MelrovikAds.getInterestitial ("Pause");
 	}
 	void CharacterGeneration(){
 		if (StaticVariables.customerIn<4 && (int)runningTime > (int)StaticVariables.lastCustomerTimeIn +5){
@@ -349,7 +349,7 @@ public class GamePlayScript : MonoBehaviour {
 				StaticVariables.coffee1CollideChar1 = false;
 				StaticVariables.coffee2CollideChar1 = false;
 				StaticVariables.steak1Collide1Char1 = false;
-				StaticVariables.steak2Collide2Char1 = false;
+				StaticVariables.steak1Collide2Char1 = false;
 
 				if (StaticVariables.bunPartialComplete || StaticVariables.breadPartialComplete) {
 			
@@ -430,7 +430,7 @@ public class GamePlayScript : MonoBehaviour {
 				StaticVariables.coffee1CollideChar2 = false;
 				StaticVariables.coffee2CollideChar2 = false;
 				StaticVariables.steak1Collide1Char2 = false;
-				StaticVariables.steak2Collide2Char2 = false;
+				StaticVariables.steak1Collide2Char2 = false;
 
 				if (StaticVariables.bunPartialComplete || StaticVariables.breadPartialComplete) {
 					
@@ -511,7 +511,7 @@ public class GamePlayScript : MonoBehaviour {
 				StaticVariables.coffee1CollideChar3 = false;
 				StaticVariables.coffee2CollideChar3 = false;
 				StaticVariables.steak1Collide1Char3 = false;
-				StaticVariables.steak2Collide2Char3 = false;
+				StaticVariables.steak1Collide2Char3 = false;
 
 				if (StaticVariables.bunPartialComplete || StaticVariables.breadPartialComplete) {
 					
@@ -592,7 +592,7 @@ public class GamePlayScript : MonoBehaviour {
 				StaticVariables.coffee1CollideChar4 = false;
 				StaticVariables.coffee2CollideChar4 = false;
 				StaticVariables.steak1Collide1Char4 = false;
-				StaticVariables.steak2Collide2Char4 = false;
+				StaticVariables.steak1Collide2Char4 = false;
 
 				if (StaticVariables.bunPartialComplete || StaticVariables.breadPartialComplete) {
 					
@@ -707,23 +707,31 @@ public class GamePlayScript : MonoBehaviour {
 		dustbin.GetComponent<TweenPosition>().enabled = false;
 	}
 	public void characterClicked(RectTransform image){
-		if (image.name == "Maincharacter1"){
+		if (StaticVariables.point1 == image.transform.localPosition)
 			StaticVariables.point1occupy = false;
+		else if (StaticVariables.point2 == image.transform.localPosition)
+			StaticVariables.point2occupy = false;
+		else if (StaticVariables.point3 == image.transform.localPosition)
+			StaticVariables.point3occupy = false;
+		else if (StaticVariables.point4 == image.transform.localPosition)
+			StaticVariables.point4occupy = false;
+		if (image.name == "Maincharacter1"){
+			CancelInvoke("Character1Duration");
 			StaticVariables.customer1Move = false;
 			image.transform.localPosition = StaticVariables.point5;
 		}
 		else if (image.name == "Maincharacter2"){
-			StaticVariables.point2occupy = false;
+			CancelInvoke("Character2Duration");
 			StaticVariables.customer2Move = false;
 			image.transform.localPosition = StaticVariables.point5;
 		}
 		else if (image.name == "Maincharacter3"){
-			StaticVariables.point3occupy = false;
+			CancelInvoke("Character3Duration");
 			StaticVariables.customer3Move = false;
 			image.transform.localPosition = StaticVariables.point5;
 		}
 		else if (image.name == "Maincharacter4"){
-			StaticVariables.point4occupy = false;
+			CancelInvoke("Character4Duration");
 			StaticVariables.customer4Move = false;
 			image.transform.localPosition = StaticVariables.point5;
 		}

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
-using PelderixAdSdk;
+using GssAdSdk;
 public class SelectionScript : MonoBehaviour {
 	
 	public GameObject levelPanel;
