@@ -55,4 +55,42 @@ public abstract class Game : IDisposable
 	protected static GameObject Find(string name) => GameObject.Find(name);
 	protected static Image ImageOf(string name) => Find(name).GetComponent<Image>();
 	protected static string TextOf(string name) => Find(name).GetComponent<Text>().text;
+
+	// Plays from the splash or a level to the given level's start, as if the levels before it were done.
+	protected static void PlayLevel(int level)
+	{
+		PlayerPrefs.SetInt("Level", level - 1);
+		if (Application.loadedLevel == 0) Do("call SplashScript.playClicked", "wait 1.2");
+		if (Application.loadedLevel == 2) Do("call GamePlayScript.HomeButtonClick", "wait 0.1");
+		Do("click level_" + (level - 1), "wait 1");
+		if (level == 1) Do("call CollisionCheck.skipButtonClicked");
+		Do("call GamePlayScript.TaskOKButton");
+	}
+
+	// The seat of the first customer to arrive.
+	protected static int WaitForCustomer()
+	{
+		Do("wait 7");
+		for (int seat = 1; seat <= 4; seat++)
+			if (Find("Maincharacter" + seat).transform.localPosition != StaticVariables.point5) return seat;
+		throw new InvalidOperationException("no customer came");
+	}
+
+	protected static void MakeBurger()
+	{
+		Do("call CollisionCheck.IconsClicked BunIcon", "call CollisionCheck.IconsClicked pattyIcon", "wait 4.5", "drop pattyItem1 bunItem1");
+	}
+
+	protected static void ServeSide(int seat)
+	{
+		string customer = " Maincharacter" + seat;
+		switch (StaticVariables.OtherItemNo[seat - 1])
+		{
+			case 1: Do("drop colaGlass" + customer); break;
+			case 2: Do("drop fantaGlass" + customer); break;
+			case 3: Do("drop coffeeCup" + customer); break;
+			case 4: Do("call CollisionCheck.IconsClicked steakIcon", "wait 4.5", "drop steakItem1" + customer); break;
+			default: Do("call CollisionCheck.IconsClicked friesMachine", "wait 2", "drop friesItem1" + customer); break;
+		}
+	}
 }
