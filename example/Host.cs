@@ -67,8 +67,8 @@ public static class Host
 		object[] args = null;
 		if (method.GetParameters().Length == 1)
 		{
-			var obj = GameObject.Find(name);
-			args = new object[] { method.GetParameters()[0].ParameterType == typeof(GameObject) ? obj : (object)obj.transform };
+			var obj = name == null ? null : GameObject.Find(name);
+			args = new object[] { method.GetParameters()[0].ParameterType == typeof(GameObject) ? obj : (object)obj?.transform };
 		}
 		try { method.Invoke(script, args); }
 		catch (TargetInvocationException e) { Console.WriteLine(e.InnerException.GetType().Name + ": " + e.InnerException.Message); }

@@ -106,6 +106,8 @@ public static class Scenes
 		quantities.Add(Make("friesQuantity", friesMachine));
 
 		Add<StoreEconomy>(Make("Store")).ItemObjectText = quantities.ToArray();
+		// the store's TV popup waits off screen until an order opens it
+		Make("TvPopup").transform.localPosition = new Vector3(1095, 0, 0);
 	}
 
 	static GameObject Make(string name, GameObject parent = null)

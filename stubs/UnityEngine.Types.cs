@@ -20,7 +20,6 @@ namespace UnityEngine
 		}
 
 		public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
-		public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
 	}
 
 	public struct Vector3
@@ -92,7 +91,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime => 0.02f;
-		public static float time => (float)PlayerLoop.time;
 	}
 
 	public static class Random

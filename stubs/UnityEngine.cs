@@ -36,11 +36,6 @@ namespace UnityEngine
 		{
 			return new GameObject(original.name + "(Clone)");
 		}
-
-		public override string ToString()
-		{
-			return name + " (" + GetType().FullName + ")";
-		}
 	}
 
 	public sealed class GameObject : Object
@@ -103,13 +98,13 @@ namespace UnityEngine
 		public Component GetComponent(string type)
 		{
 			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
-				foreach (var t in assembly.GetTypes())
-					if (t.Name == type && typeof(Component).IsAssignableFrom(t))
-					{
-						foreach (var c in components)
-							if (t.IsInstanceOfType(c)) return c;
-						return AddComponent(t);
-					}
+			{
+				var t = assembly.GetType(type);
+				if (t == null || !typeof(Component).IsAssignableFrom(t)) continue;
+				foreach (var c in components)
+					if (t.IsInstanceOfType(c)) return c;
+				return AddComponent(t);
+			}
 			return null;
 		}
 
@@ -154,11 +149,6 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component
 		{
 			return gameObject.GetComponent<T>();
-		}
-
-		public Component GetComponent(string type)
-		{
-			return gameObject.GetComponent(type);
 		}
 
 		internal virtual void Attached() { }
@@ -379,13 +369,8 @@ namespace UnityEngine
 			string next = SceneManager.TakeNextScene();
 			if (next == null) return;
 			foreach (var obj in objects.ToArray())
-				if (obj.transform.parent == null && !IsKept(obj)) Remove(obj);
+				if (obj.transform.parent == null && !kept.Contains(obj)) Remove(obj);
 			SceneManager.Build(next);
-		}
-
-		static bool IsKept(GameObject obj)
-		{
-			return kept.Contains(obj);
 		}
 	}
 
@@ -431,7 +416,7 @@ namespace UnityEngine
 
 		static bool Runs(MonoBehaviour b)
 		{
-			return b.enabled && b.gameObject.activeInHierarchy && b.gameObject.components.Contains(b);
+			return b.enabled && b.gameObject.activeInHierarchy;
 		}
 	}
 }

@@ -81,7 +81,18 @@ public abstract class Game : IDisposable
 		Do("call CollisionCheck.IconsClicked BunIcon", "call CollisionCheck.IconsClicked pattyIcon", "wait 4.5", "drop pattyItem1 bunItem1");
 	}
 
-	protected static void ServeSide(int seat)
+	// Serves the first customer its burger and its side order, and taps the coins it leaves.
+	protected static int ServeACustomer()
+	{
+		int seat = WaitForCustomer();
+		MakeBurger();
+		Do("drop bunItem1 Maincharacter" + seat, "wait 1");
+		ServeSide(seat);
+		Do("wait 1", "click Coins(Clone)", "wait 1.1");
+		return seat;
+	}
+
+	static void ServeSide(int seat)
 	{
 		string customer = " Maincharacter" + seat;
 		switch (StaticVariables.OtherItemNo[seat - 1])

@@ -140,13 +140,8 @@ public class JobTests : Game
 	public void Serving_the_order_and_its_side_order_leaves_coins_that_pay()
 	{
 		PlayLevel(1);
-		int seat = WaitForCustomer();
-		MakeBurger();
-		Do("drop bunItem1 Maincharacter" + seat, "wait 1");
+		int seat = ServeACustomer();
 		Assert.Contains("Item Match Order 1 served.", Output);
-		ServeSide(seat);
-		Do("wait 1", "click Coins(Clone)", "wait 1.1");
-
 		int earned = 10 + (StaticVariables.OtherItemNo[seat - 1] == 3 ? 30 : 20) + 4;
 		Assert.Equal(earned, StaticVariables.CoinsEarnedInLevel);
 		Assert.Equal(1001 + earned, PlayerPrefs.GetInt("TotalCoins"));
@@ -167,11 +162,8 @@ public class JobTests : Game
 	public void Reaching_the_target_completes_the_level_and_next_starts_the_following_one()
 	{
 		PlayLevel(1);
-		int seat = WaitForCustomer();
-		MakeBurger();
-		Do("drop bunItem1 Maincharacter" + seat, "wait 1");
-		ServeSide(seat);
-		Do("wait 1", "click Coins(Clone)", "wait 2");
+		ServeACustomer();
+		Do("wait 1");
 		Assert.Equal(new Vector3(0, -53, 0), Find("LevelCompletePopup").transform.localPosition);
 		Assert.Equal("30", TextOf("LevelCompletePopup/0"));
 		Assert.Equal(1, PlayerPrefs.GetInt("Level"));
