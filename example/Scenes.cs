@@ -30,6 +30,7 @@ public static class Scenes
 		Add<DontDestroy>(Make("Chartboost"));
 	}
 
+	// The customers' and plates' CollisionCheck come first: they start before GamePlayScript.
 	static void Gameplay()
 	{
 		for (int i = 1; i <= 4; i++)
@@ -70,18 +71,11 @@ public static class Scenes
 		}
 		for (int i = 1; i <= 3; i++)
 		{
-			foreach (string timer in new[] { "timerBack", "steakTimer" })
-				Off(Make(timer + i));
-			foreach (string timer in new[] { "timer", "steakInnerTimer" })
-			{
-				var fill = Make(timer + i);
-				fill.GetComponent<Image>().fillAmount = 0;
-				Off(fill);
-			}
-			var friesTimer = Make("friesTimer" + i, Make("friesTimerBack" + i));
-			friesTimer.GetComponent<Image>().fillAmount = 0;
-			Off(friesTimer);
-			Off(friesTimer.transform.parent.gameObject);
+			Off(Make("timerBack" + i));
+			Off(Make("steakTimer" + i));
+			Empty(Off(Make("timer" + i)));
+			Empty(Off(Make("steakInnerTimer" + i)));
+			Empty(Off(Make("friesTimer" + i, Off(Make("friesTimerBack" + i)))));
 		}
 		var holder = Make("friesItemHolder1");
 		holder.transform.GetChild(1);
@@ -92,7 +86,7 @@ public static class Scenes
 		{
 			var glass = Make(drink == "coffee" ? "coffeeCup" : drink + "Glass");
 			glass.tag = "NotMove";
-			Make(drink + "Drink", glass).GetComponent<Image>().fillAmount = 0;
+			Empty(Make(drink + "Drink", glass));
 		}
 
 		// the stock icons, each with its quantity text at the child index the scripts read
@@ -124,9 +118,15 @@ public static class Scenes
 		return script;
 	}
 
-	static void Off(GameObject obj)
+	static GameObject Off(GameObject obj)
 	{
 		obj.GetComponent<Image>().enabled = false;
+		return obj;
+	}
+
+	static void Empty(GameObject obj)
+	{
+		obj.GetComponent<Image>().fillAmount = 0;
 	}
 
 	// Public object and clip fields the scene leaves empty hold the object of the field's name

@@ -71,6 +71,12 @@ public class RuleTests : Game
 		Assert.Equal(1, StaticVariables.friesTrayCount);
 		Assert.True(ImageOf("friesItem1").enabled);
 
+		PlayLevel(StaticVariables.ItemsUnlockAccLevels[2] - 1);
+		Do("call GamePlayScript.NextLevel", "wait 1", "call GamePlayScript.TaskOKButton");
+		for (int fries = 0; fries < 3; fries++) Do("call CollisionCheck.IconsClicked friesMachine", "wait 2");
+		Assert.Equal(1, PlayerPrefs.GetInt("FriesHolderUnlocked"));
+		Assert.Equal(2, StaticVariables.friesTrayCount);
+
 		PlayLevel(StaticVariables.ItemsUnlockAccLevels[5]);
 		for (int fries = 0; fries < 4; fries++) Do("call CollisionCheck.IconsClicked friesMachine", "wait 2");
 		Assert.Equal(2, PlayerPrefs.GetInt("FriesHolderUnlocked"));
