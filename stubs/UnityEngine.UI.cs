@@ -48,7 +48,8 @@ namespace UnityEngine.UI
 		public bool Press()
 		{
 			if (!interactable || !enabled || !gameObject.activeInHierarchy) return false;
-			onClick.Invoke();
+			try { onClick.Invoke(); }
+			catch (Exception e) { Scripts.Report(e, this, "onClick"); }
 			return true;
 		}
 
