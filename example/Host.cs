@@ -2,7 +2,6 @@
 // and swipes to the game, one command a line.
 using System;
 using System.Globalization;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -64,14 +63,13 @@ public static class Host
 			Console.WriteLine("no " + typeAndMethod + " in this scene");
 			return;
 		}
-		object[] args = null;
-		if (method.GetParameters().Length == 1)
+		object arg = null;
+		if (method.GetParameters().Length == 1 && name != null)
 		{
-			var obj = name == null ? null : GameObject.Find(name);
-			args = new object[] { method.GetParameters()[0].ParameterType == typeof(GameObject) ? obj : (object)obj?.transform };
+			var obj = GameObject.Find(name);
+			arg = method.GetParameters()[0].ParameterType == typeof(GameObject) ? obj : obj.transform;
 		}
-		try { method.Invoke(script, args); }
-		catch (TargetInvocationException e) { Console.WriteLine(e.InnerException.GetType().Name + ": " + e.InnerException.Message); }
+		((Component)script).gameObject.SendMessage(method.Name, arg);
 	}
 
 	// The player drags ITEM onto TARGET: the engine's trigger on TARGET's scripts.
