@@ -193,4 +193,19 @@ public class RuleTests : Game
 		Assert.False(StaticVariables.isCollideBurntPatty1);
 		Assert.Equal("NotMove", Find("pattyItem1").tag);
 	}
+
+	[Fact]
+	public void A_patty_placed_on_a_plate_stops_burning_and_the_next_one_in_its_slot_burns_as_late()
+	{
+		PlayLevel(1);
+		MakeBurger();
+		Do("drop bunItem1 dustbin", "wait 12");
+		MakeBurger();
+		Assert.True(ImageOf("bunItem1/1").enabled);
+
+		Do("drop bunItem1 dustbin", "wait 12", "call CollisionCheck.IconsClicked pattyIcon", "wait 14");
+		Assert.Equal("game play/burger/patty-cook", ImageOf("pattyItem1").sprite.name);
+		Do("wait 2");
+		Assert.Equal("game play/burger/patty-burn", ImageOf("pattyItem1").sprite.name);
+	}
 }

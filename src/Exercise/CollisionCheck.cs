@@ -100,6 +100,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				}										
 			} else {				
 				CancelInvoke ("Patty1Timer");
+				CancelInvoke ("BurntTimerPatty1");
 				pattyTimer1 = 0.0f;
 				GameObject.Find ("timer1").GetComponent<Image> ().enabled = false;
 				GameObject.Find ("timer1").GetComponent<Image> ().fillAmount = 0.0f;
@@ -123,6 +124,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				}								
 			} else {				
 				CancelInvoke ("Patty2Timer");
+				CancelInvoke ("BurntTimerPatty2");
 				pattyTimer2 = 0.0f;
 				GameObject.Find ("timer2").GetComponent<Image> ().enabled = false;
 				GameObject.Find ("timer2").GetComponent<Image> ().fillAmount = 0.0f;
@@ -146,6 +148,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				}								
 			} else {				
 				CancelInvoke ("Patty3Timer");
+				CancelInvoke ("BurntTimerPatty3");
 				pattyTimer3 = 0.0f;
 				GameObject.Find ("timer3").GetComponent<Image> ().enabled = false;
 				GameObject.Find ("timer3").GetComponent<Image> ().fillAmount = 0.0f;
@@ -205,6 +208,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				}
 			} else {				
 				CancelInvoke ("Steak1TimerFunc");
+				CancelInvoke ("BurntTimerSteak1");
 				steakTimer1 = 0.0f;
 				GameObject.Find ("steakInnerTimer1").GetComponent<Image> ().enabled = false;
 				GameObject.Find ("steakInnerTimer1").GetComponent<Image> ().fillAmount = 0f;
@@ -228,6 +232,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				}
 			} else {				
 				CancelInvoke ("Steak2TimerFunc");
+				CancelInvoke ("BurntTimerSteak2");
 				steakTimer2 = 0.0f;
 				GameObject.Find ("steakInnerTimer2").GetComponent<Image> ().enabled = false;
 				GameObject.Find ("steakInnerTimer2").GetComponent<Image> ().fillAmount = 0f;
@@ -252,6 +257,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				}
 			} else {				
 				CancelInvoke ("Steak3TimerFunc");
+				CancelInvoke ("BurntTimerSteak3");
 				steakTimer3 = 0.0f;
 				GameObject.Find ("steakInnerTimer3").GetComponent<Image> ().enabled = false;
 				GameObject.Find ("steakInnerTimer3").GetComponent<Image> ().fillAmount = 0f;

@@ -1060,6 +1060,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					if (StaticVariables.RecipeOtherItems [GamePlayScript.OtherRecipeItems1 - 1].Contains ("X1") && StaticVariables.steak1Collide1Char1 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide1Char1 = true;
+						StaticVariables.stopBurntSteak1 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (2).GetComponent<Image> ().enabled = false;
@@ -1074,6 +1075,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					} else if (StaticVariables.randOrderQuantity1 > 1 && StaticVariables.RecipeOtherItems [GamePlayScript.ThirdRecipeItems1 - 1].Contains ("X1") && StaticVariables.steak1Collide2Char1 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide2Char1 = true;
+						StaticVariables.stopBurntSteak1 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (3).GetComponent<Image> ().enabled = false;
@@ -1090,6 +1092,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					if (StaticVariables.RecipeOtherItems [GamePlayScript.OtherRecipeItems2 - 1].Contains ("X1") && StaticVariables.steak1Collide1Char2 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide1Char2 = true;
+						StaticVariables.stopBurntSteak1 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (2).GetComponent<Image> ().enabled = false;
@@ -1104,6 +1107,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					} else if (StaticVariables.randOrderQuantity2 > 1 && StaticVariables.RecipeOtherItems [GamePlayScript.ThirdRecipeItems2 - 1].Contains ("X1") && StaticVariables.steak1Collide2Char2 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide2Char2 = true;
+						StaticVariables.stopBurntSteak1 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (3).GetComponent<Image> ().enabled = false;
@@ -1120,6 +1124,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					if (StaticVariables.RecipeOtherItems [GamePlayScript.OtherRecipeItems3 - 1].Contains ("X1") && StaticVariables.steak1Collide1Char3 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide1Char3 = true;
+						StaticVariables.stopBurntSteak1 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (2).GetComponent<Image> ().enabled = false;
@@ -1134,6 +1139,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					} else if (StaticVariables.randOrderQuantity3 > 1 && StaticVariables.RecipeOtherItems [GamePlayScript.ThirdRecipeItems3 - 1].Contains ("X1") && StaticVariables.steak1Collide2Char3 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide2Char3 = true;
+						StaticVariables.stopBurntSteak1 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (3).GetComponent<Image> ().enabled = false;
@@ -1150,6 +1156,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					if (StaticVariables.RecipeOtherItems [GamePlayScript.OtherRecipeItems4 - 1].Contains ("X1") && StaticVariables.steak1Collide1Char4 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide1Char4 = true;
+						StaticVariables.stopBurntSteak1 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (2).GetComponent<Image> ().enabled = false;
@@ -1164,6 +1171,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					} else if (StaticVariables.randOrderQuantity4 > 1 && StaticVariables.RecipeOtherItems [GamePlayScript.ThirdRecipeItems4 - 1].Contains ("X1") && StaticVariables.steak1Collide2Char4 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide2Char4 = true;
+						StaticVariables.stopBurntSteak1 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (3).GetComponent<Image> ().enabled = false;
@@ -1185,6 +1193,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					if (StaticVariables.RecipeOtherItems [GamePlayScript.OtherRecipeItems1 - 1].Contains ("X1") && StaticVariables.steak1Collide1Char1 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide1Char1 = true;
+						StaticVariables.stopBurntSteak2 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (2).GetComponent<Image> ().enabled = false;
@@ -1199,6 +1208,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					} else if (StaticVariables.randOrderQuantity1 > 1 && StaticVariables.RecipeOtherItems [GamePlayScript.ThirdRecipeItems1 - 1].Contains ("X1") && StaticVariables.steak1Collide2Char1 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide2Char1 = true;
+						StaticVariables.stopBurntSteak2 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (3).GetComponent<Image> ().enabled = false;
@@ -1215,6 +1225,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					if (StaticVariables.RecipeOtherItems [GamePlayScript.OtherRecipeItems2 - 1].Contains ("X1") && StaticVariables.steak1Collide1Char2 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide1Char2 = true;
+						StaticVariables.stopBurntSteak2 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (2).GetComponent<Image> ().enabled = false;
@@ -1229,6 +1240,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					} else if (StaticVariables.randOrderQuantity2 > 1 && StaticVariables.RecipeOtherItems [GamePlayScript.ThirdRecipeItems2 - 1].Contains ("X1") && StaticVariables.steak1Collide2Char2 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide2Char2 = true;
+						StaticVariables.stopBurntSteak2 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (3).GetComponent<Image> ().enabled = false;
@@ -1245,6 +1257,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					if (StaticVariables.RecipeOtherItems [GamePlayScript.OtherRecipeItems3 - 1].Contains ("X1") && StaticVariables.steak1Collide1Char3 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide1Char3 = true;
+						StaticVariables.stopBurntSteak2 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (2).GetComponent<Image> ().enabled = false;
@@ -1259,6 +1272,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					} else if (StaticVariables.randOrderQuantity3 > 1 && StaticVariables.RecipeOtherItems [GamePlayScript.ThirdRecipeItems3 - 1].Contains ("X1") && StaticVariables.steak1Collide2Char3 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide2Char3 = true;
+						StaticVariables.stopBurntSteak2 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (3).GetComponent<Image> ().enabled = false;
@@ -1275,6 +1289,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					if (StaticVariables.RecipeOtherItems [GamePlayScript.OtherRecipeItems4 - 1].Contains ("X1") && StaticVariables.steak1Collide1Char4 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide1Char4 = true;
+						StaticVariables.stopBurntSteak2 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (2).GetComponent<Image> ().enabled = false;
@@ -1289,6 +1304,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					} else if (StaticVariables.randOrderQuantity4 > 1 && StaticVariables.RecipeOtherItems [GamePlayScript.ThirdRecipeItems4 - 1].Contains ("X1") && StaticVariables.steak1Collide2Char4 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide2Char4 = true;
+						StaticVariables.stopBurntSteak2 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (3).GetComponent<Image> ().enabled = false;
@@ -1308,6 +1324,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					if (StaticVariables.RecipeOtherItems [GamePlayScript.OtherRecipeItems1 - 1].Contains ("X1") && StaticVariables.steak1Collide1Char1 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide1Char1 = true;
+						StaticVariables.stopBurntSteak3 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (2).GetComponent<Image> ().enabled = false;
@@ -1322,6 +1339,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					} else if (StaticVariables.randOrderQuantity1 > 1 && StaticVariables.RecipeOtherItems [GamePlayScript.ThirdRecipeItems1 - 1].Contains (("X1")) && StaticVariables.steak1Collide2Char1 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide2Char1 = true;
+						StaticVariables.stopBurntSteak3 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (3).GetComponent<Image> ().enabled = false;
@@ -1338,6 +1356,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					if (StaticVariables.RecipeOtherItems [GamePlayScript.OtherRecipeItems2 - 1].Contains (("X1")) && StaticVariables.steak1Collide1Char2 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide1Char2 = true;
+						StaticVariables.stopBurntSteak3 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (2).GetComponent<Image> ().enabled = false;
@@ -1352,6 +1371,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					} else if (StaticVariables.randOrderQuantity2 > 1 && StaticVariables.RecipeOtherItems [GamePlayScript.ThirdRecipeItems2 - 1].Contains (("X1")) && StaticVariables.steak1Collide2Char2 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide2Char2 = true;
+						StaticVariables.stopBurntSteak3 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (3).GetComponent<Image> ().enabled = false;
@@ -1368,6 +1388,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					if (StaticVariables.RecipeOtherItems [GamePlayScript.OtherRecipeItems3 - 1].Contains (("X1")) && StaticVariables.steak1Collide1Char3 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide1Char3 = true;
+						StaticVariables.stopBurntSteak3 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (2).GetComponent<Image> ().enabled = false;
@@ -1382,6 +1403,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					} else if (StaticVariables.randOrderQuantity3 > 1 && StaticVariables.RecipeOtherItems [GamePlayScript.ThirdRecipeItems3 - 1].Contains (("X1")) && StaticVariables.steak1Collide2Char3 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide2Char3 = true;
+						StaticVariables.stopBurntSteak3 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (3).GetComponent<Image> ().enabled = false;
@@ -1398,6 +1420,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					if (StaticVariables.RecipeOtherItems [GamePlayScript.OtherRecipeItems4 - 1].Contains (("X1")) && StaticVariables.steak1Collide1Char4 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide1Char4 = true;
+						StaticVariables.stopBurntSteak3 = true;
 
 						collisionObject.GetComponent<Image> ().enabled = false;
 						gameObject.transform.GetChild (2).GetComponent<Image> ().enabled = false;
@@ -1412,6 +1435,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					} else if (StaticVariables.randOrderQuantity4 > 1 && StaticVariables.RecipeOtherItems [GamePlayScript.ThirdRecipeItems4 - 1].Contains (("X1")) && StaticVariables.steak1Collide2Char4 == false) {
 						collisionObject.tag = "NotMove";
 						StaticVariables.steak1Collide2Char4 = true;
+						StaticVariables.stopBurntSteak3 = true;
 
 						collisionObject.GetComponent<Image>().enabled = false;
 						gameObject.transform.GetChild(3).GetComponent<Image>().enabled = false;
@@ -1716,6 +1740,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					pattyTimer1 = 0;
 					CancelInvoke ("BurntTimerPatty1");
 					StaticVariables.isCollideBurntPatty1 = false;
+					StaticVariables.stopBurntPatty1 = true;
 					OrderPrep1 [StaticVariables.NoOfItemInBunPlate1] = "P1";
 					StaticVariables.NoOfItemInBunPlate1++;
 
@@ -1729,6 +1754,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					pattyTimer1 = 0;
 					CancelInvoke ("BurntTimerPatty1");
 					StaticVariables.isCollideBurntPatty1 = false;
+					StaticVariables.stopBurntPatty1 = true;
 					OrderPrep2 [StaticVariables.NoOfItemInBunPlate2] = "P1";
 					StaticVariables.NoOfItemInBunPlate2++;
 
@@ -1742,6 +1768,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					pattyTimer1 = 0;
 					CancelInvoke ("BurntTimerPatty1");
 					StaticVariables.isCollideBurntPatty1 = false;
+					StaticVariables.stopBurntPatty1 = true;
 					OrderPrep3 [StaticVariables.NoOfItemInBunPlate3] = "P1";
 					StaticVariables.NoOfItemInBunPlate3++;
 				} else if (gameObject.name == "breadItem1" && StaticVariables.pattyCollideBread1 == false) {
@@ -1754,6 +1781,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					pattyTimer1 = 0;
 					CancelInvoke ("BurntTimerPatty1");
 					StaticVariables.isCollideBurntPatty1 = false;
+					StaticVariables.stopBurntPatty1 = true;
 					SandOrderPrep1 [StaticVariables.NoOfItemInSandPlate1] = "P1";
 					StaticVariables.NoOfItemInSandPlate1++;
 
@@ -1767,6 +1795,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					pattyTimer1 = 0;
 					CancelInvoke ("BurntTimerPatty1");
 					StaticVariables.isCollideBurntPatty1 = false;
+					StaticVariables.stopBurntPatty1 = true;
 					SandOrderPrep2 [StaticVariables.NoOfItemInSandPlate2] = "P1";
 					StaticVariables.NoOfItemInSandPlate2++;
 
@@ -1780,6 +1809,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					pattyTimer1 = 0;
 					CancelInvoke ("BurntTimerPatty1");
 					StaticVariables.isCollideBurntPatty1 = false;
+					StaticVariables.stopBurntPatty1 = true;
 					SandOrderPrep3 [StaticVariables.NoOfItemInSandPlate3] = "P1";
 					StaticVariables.NoOfItemInSandPlate3++;
 
@@ -1797,6 +1827,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				pattyTimer2 = 0;
 				CancelInvoke ("BurntTimerPatty2");
 				StaticVariables.isCollideBurntPatty2 = false;
+				StaticVariables.stopBurntPatty2 = true;
 				OrderPrep1 [StaticVariables.NoOfItemInBunPlate1] = "P1";
 				StaticVariables.NoOfItemInBunPlate1++;
 
@@ -1810,6 +1841,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				pattyTimer2 = 0;
 				CancelInvoke ("BurntTimerPatty2");
 				StaticVariables.isCollideBurntPatty2 = false;
+				StaticVariables.stopBurntPatty2 = true;
 				OrderPrep2 [StaticVariables.NoOfItemInBunPlate2] = "P1";
 				StaticVariables.NoOfItemInBunPlate2++;
 
@@ -1823,6 +1855,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				pattyTimer2 = 0;
 				CancelInvoke ("BurntTimerPatty2");
 				StaticVariables.isCollideBurntPatty2 = false;
+				StaticVariables.stopBurntPatty2 = true;
 				OrderPrep3 [StaticVariables.NoOfItemInBunPlate3] = "P1";
 				StaticVariables.NoOfItemInBunPlate3++;
 
@@ -1836,6 +1869,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				pattyTimer2 = 0;
 				CancelInvoke ("BurntTimerPatty2");
 				StaticVariables.isCollideBurntPatty2 = false;
+				StaticVariables.stopBurntPatty2 = true;
 				SandOrderPrep1 [StaticVariables.NoOfItemInSandPlate1] = "P1";
 				StaticVariables.NoOfItemInSandPlate1++;
 
@@ -1849,6 +1883,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				pattyTimer2 = 0;
 				CancelInvoke ("BurntTimerPatty2");
 				StaticVariables.isCollideBurntPatty2 = false;
+				StaticVariables.stopBurntPatty2 = true;
 				SandOrderPrep2 [StaticVariables.NoOfItemInSandPlate2] = "P1";
 				StaticVariables.NoOfItemInSandPlate2++;
 
@@ -1862,6 +1897,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				pattyTimer2 = 0;
 				CancelInvoke ("BurntTimerPatty2");
 				StaticVariables.isCollideBurntPatty2 = false;
+				StaticVariables.stopBurntPatty2 = true;
 				SandOrderPrep3 [StaticVariables.NoOfItemInSandPlate3] = "P1";
 				StaticVariables.NoOfItemInSandPlate3++;
 
@@ -1878,6 +1914,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				pattyTimer3 = 0;
 				CancelInvoke ("BurntTimerPatty3");
 				StaticVariables.isCollideBurntPatty3 = false;
+				StaticVariables.stopBurntPatty3 = true;
 				OrderPrep1 [StaticVariables.NoOfItemInBunPlate1] = "P1";
 				StaticVariables.NoOfItemInBunPlate1++;
 
@@ -1891,6 +1928,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				pattyTimer3 = 0;
 				CancelInvoke ("BurntTimerPatty3");
 				StaticVariables.isCollideBurntPatty3 = false;
+				StaticVariables.stopBurntPatty3 = true;
 				OrderPrep2 [StaticVariables.NoOfItemInBunPlate2] = "P1";
 				StaticVariables.NoOfItemInBunPlate2++;
 
@@ -1904,6 +1942,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				pattyTimer3 = 0;
 				CancelInvoke ("BurntTimerPatty3");
 				StaticVariables.isCollideBurntPatty3 = false;
+				StaticVariables.stopBurntPatty3 = true;
 				OrderPrep3 [StaticVariables.NoOfItemInBunPlate3] = "P1";
 				StaticVariables.NoOfItemInBunPlate3++;
 
@@ -1917,6 +1956,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				pattyTimer3 = 0;
 				CancelInvoke ("BurntTimerPatty3");
 				StaticVariables.isCollideBurntPatty3 = false;
+				StaticVariables.stopBurntPatty3 = true;
 				SandOrderPrep1 [StaticVariables.NoOfItemInSandPlate1] = "P1";
 				StaticVariables.NoOfItemInSandPlate1++;
 
@@ -1930,6 +1970,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				pattyTimer3 = 0;
 				CancelInvoke ("BurntTimerPatty3");
 				StaticVariables.isCollideBurntPatty3 = false;
+				StaticVariables.stopBurntPatty3 = true;
 				SandOrderPrep2 [StaticVariables.NoOfItemInSandPlate2] = "P1";
 				StaticVariables.NoOfItemInSandPlate2++;
 
@@ -1943,6 +1984,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				pattyTimer3 = 0;
 				CancelInvoke ("BurntTimerPatty3");
 				StaticVariables.isCollideBurntPatty3 = false;
+				StaticVariables.stopBurntPatty3 = true;
 				SandOrderPrep3 [StaticVariables.NoOfItemInSandPlate3] = "P1";
 				StaticVariables.NoOfItemInSandPlate3++;
 
