@@ -24,22 +24,22 @@ public static class Host
 		string arg = words.Length > 1 ? words[1] : null;
 		switch (words[0])
 		{
-			case "wait":
+			case "wait" when arg != null:
 				PlayerLoop.Run(float.Parse(arg, CultureInfo.InvariantCulture));
 				break;
-			case "click":
+			case "click" when arg != null:
 				if (!GameObject.Find(arg).GetComponent<Button>().Press()) Console.WriteLine(arg + " can't be pressed");
 				break;
-			case "call":
+			case "call" when arg != null:
 				Call(arg, words.Length > 2 ? words[2] : null);
 				break;
-			case "drop":
+			case "drop" when words.Length > 2:
 				Drop(arg, words[2]);
 				break;
-			case "swipe":
+			case "swipe" when arg != null:
 				Swipe(float.Parse(arg, CultureInfo.InvariantCulture));
 				break;
-			case "show":
+			case "show" when arg != null:
 				Console.WriteLine(Show(GameObject.Find(arg)));
 				break;
 			case "prefs":

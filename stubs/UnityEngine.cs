@@ -224,12 +224,14 @@ namespace UnityEngine
 
 		public void StartCoroutine(string methodName, object value)
 		{
-			if (Scripts.Call(this, methodName, value) is IEnumerator steps)
-			{
-				var routine = new Routine(steps);
-				routines.Add(routine);
-				routine.Step(this);
-			}
+			if (Scripts.Call(this, methodName, value) is IEnumerator steps) StartCoroutine(steps);
+		}
+
+		public void StartCoroutine(IEnumerator steps)
+		{
+			var routine = new Routine(steps);
+			routines.Add(routine);
+			routine.Step(this);
 		}
 
 		public void Invoke(string methodName, float time)

@@ -256,7 +256,6 @@ public partial class CollisionCheck :MonoBehaviour {
     {
         PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + (CoinsEarned + 4));
         StaticVariables.CoinsEarnedInLevel += CoinsEarned + 4;
-        customerHandle++;
         GameObject.Find("GreenText").GetComponent<Text>().text = string.Format("{0:00}", customerHandle);
         GameObject.Find("AccCoins").GetComponent<Text>().text = string.Format("{0:00}", PlayerPrefs.GetInt("TotalCoins"));
         GameObject.Find("levelCoins").GetComponent<Text>().text = string.Format("{0:00}", StaticVariables.CoinsEarnedInLevel);
@@ -552,7 +551,7 @@ public partial class CollisionCheck :MonoBehaviour {
     {
         {
 
-            if (!StaticVariables.stopBurntSteak1)
+            if (!StaticVariables.PauseCharacterAnimAndTime && !StaticVariables.stopBurntSteak1)
             {
                 if (steakTimer1 < 1f)
                 {

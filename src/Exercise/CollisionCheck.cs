@@ -44,7 +44,7 @@ public partial class CollisionCheck : MonoBehaviour {
 
 	public void FriesDone(RectTransform image)
 	{
-		if (StaticVariables.friesTrayCount >= 0) {
+		if (StaticVariables.friesTrayCount > 0) {
 			image.GetComponent<Image> ().enabled = false;
 			StaticVariables.friesTrayCount--;
 		}

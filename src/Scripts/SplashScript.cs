@@ -216,7 +216,7 @@ public class SplashScript : GSSNetworkHandlerDelegate
         obj.GetComponent<TweenScale>().enabled = true;
 
         yield return new WaitForSeconds(0.1f);
-        Destroy(obj.GetComponent<TweenPosition>());
+        Destroy(obj.GetComponent<TweenScale>());
 
 
     }

@@ -183,7 +183,7 @@ public partial class CollisionCheck : MonoBehaviour {
 
 
 			// Burnt Patties
-			else if (StaticVariables.isCollideBurntPatty1) {
+			else if (StaticVariables.isCollideBurntPatty1 && collisionObject.name == "pattyItem1") {
 				if (collisionObject.name == "pattyItem1") {
 					collisionObject.tag = "NotMove";
 					collisionObject.GetComponent<Image> ().enabled = false;
@@ -200,7 +200,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					GameObject.Find ("PattySmokeParticles1").GetComponent<ParticleSystem> ().enableEmission = false;
 					GameObject.Find ("PattySmokeParticles1").GetComponent<ParticleSystem> ().Stop ();
 				}
-			} else if (StaticVariables.isCollideBurntPatty2) {
+			} else if (StaticVariables.isCollideBurntPatty2 && collisionObject.name == "pattyItem2") {
 				if (collisionObject.name == "pattyItem2") {
 					collisionObject.tag = "NotMove";
 					collisionObject.GetComponent<Image> ().enabled = false;
@@ -296,7 +296,7 @@ public partial class CollisionCheck : MonoBehaviour {
 
 
 		// Collision Main Character
-		if (gameObject.name == "Maincharacter1" || gameObject.name == "Maincharacter2" || gameObject.name == "Maincharacter3" || gameObject.name == "Maincharacter4"&& iTween.Count(collisionObject.gameObject) <=0) {
+		if ((gameObject.name == "Maincharacter1" || gameObject.name == "Maincharacter2" || gameObject.name == "Maincharacter3" || gameObject.name == "Maincharacter4")&& iTween.Count(collisionObject.gameObject) <=0) {
 			// Bun1 to mainCharacter
 			if (collisionObject.name == "bunItem1") {
 				CheckDragColl.isCollide = false;
@@ -963,6 +963,7 @@ public partial class CollisionCheck : MonoBehaviour {
 						StaticVariables.ItemsQuantity [stock10] = StaticVariables.ItemsQuantity [stock10] - 1;
 
 						StartCoroutine ("CharacterServed", gameObject);
+						StartCoroutine ("HealthRefill", gameObject);
 						StartCoroutine ("CoffeeGlassReposition", collisionObject.gameObject);
 					} else if (StaticVariables.RecipeOtherItems [GamePlayScript.ThirdRecipeItems2 - 1].Contains ("D3") && StaticVariables.coffee2CollideChar2 == false) {
 						collisionObject.tag = "NotMove";
@@ -1012,6 +1013,7 @@ public partial class CollisionCheck : MonoBehaviour {
 						StaticVariables.ItemsQuantity [stock10] = StaticVariables.ItemsQuantity [stock10] - 1;
 
 						StartCoroutine ("CharacterServed", gameObject);
+						StartCoroutine ("HealthRefill", gameObject);
 						StartCoroutine ("CoffeeGlassReposition", collisionObject.gameObject);
 					}
 				} 

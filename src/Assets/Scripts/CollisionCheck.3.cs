@@ -12,7 +12,7 @@ public partial class CollisionCheck : MonoBehaviour
     //Burnt Time
     public void BurntTimerSteak2()
     {
-        if (!StaticVariables.stopBurntSteak2)
+        if (!StaticVariables.PauseCharacterAnimAndTime && !StaticVariables.stopBurntSteak2)
         {
             if (steakTimer2 < 1)
             {
@@ -33,7 +33,7 @@ public partial class CollisionCheck : MonoBehaviour
     }
     public void BurntTimerSteak3()
     {
-        if (!StaticVariables.stopBurntSteak3)
+        if (!StaticVariables.PauseCharacterAnimAndTime && !StaticVariables.stopBurntSteak3)
         {
             if (steakTimer3 < 1)
             {

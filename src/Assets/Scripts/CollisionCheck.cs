@@ -125,9 +125,9 @@ public partial class CollisionCheck : MonoBehaviour {
 		if (PlayerPrefs.GetInt("LevelFreezeVar") >= StaticVariables.ItemsUnlockAccLevels[1] && PlayerPrefs.GetInt("LevelFreezeVar") < StaticVariables.ItemsUnlockAccLevels[4]) {
 			if (PlayerPrefs.GetInt ("Patty2Unlock") == 0) {
 				PlayerPrefs.SetInt ("Patty2Unlock", 1);
-				GameObject.Find ("lock1").GetComponent<UnityEngine.UI.Image> ().enabled = false;
-				GameObject.Find ("lock3").GetComponent<UnityEngine.UI.Image> ().enabled = false;
 			}
+			GameObject.Find ("lock1").GetComponent<UnityEngine.UI.Image> ().enabled = false;
+			GameObject.Find ("lock3").GetComponent<UnityEngine.UI.Image> ().enabled = false;
 		} else if (PlayerPrefs.GetInt("LevelFreezeVar") >= StaticVariables.ItemsUnlockAccLevels[4]) {
 			if (PlayerPrefs.GetInt ("Patty3Unlock") == 0) {
 				PlayerPrefs.SetInt ("Patty3Unlock", 1);
@@ -140,12 +140,12 @@ public partial class CollisionCheck : MonoBehaviour {
 		//-------------
 		//-------------Fries Holder From Level Lock to unlock
 
-		if (StaticVariables.LevelSelect >= StaticVariables.ItemsUnlockAccLevels[2] && PlayerPrefs.GetInt("LevelFreezeVar") < StaticVariables.ItemsUnlockAccLevels[2]) {
+		if (StaticVariables.LevelSelect >= StaticVariables.ItemsUnlockAccLevels[2] && PlayerPrefs.GetInt("LevelFreezeVar") < StaticVariables.ItemsUnlockAccLevels[5]) {
 			if (PlayerPrefs.GetInt ("Fries2Unlock") == 0) {
 				PlayerPrefs.SetInt ("Fries2Unlock", 1);
-				GameObject.Find ("lockFries1").GetComponent<UnityEngine.UI.Image> ().enabled = false;
 				PlayerPrefs.SetInt ("FriesHolderUnlocked", 1);
 			}
+			GameObject.Find ("lockFries1").GetComponent<UnityEngine.UI.Image> ().enabled = false;
 
 		}else if (PlayerPrefs.GetInt("LevelFreezeVar") >= StaticVariables.ItemsUnlockAccLevels[5]) {
 			if (PlayerPrefs.GetInt ("Fries3Unlock") == 0) {

@@ -685,8 +685,6 @@ public class GamePlayScript : MonoBehaviour {
 		PlayerPrefs.SetInt ("TotalCoins",PlayerPrefs.GetInt("TotalCoins") + (CollisionCheck.CoinsEarned+4) );
 		StaticVariables.CoinsEarnedInLevel = StaticVariables.CoinsEarnedInLevel + (CollisionCheck.CoinsEarned+4);
 
-		customerNotHandle++;
-
 		GameObject.Find("RedText").GetComponent<Text>().text = string.Format("{0:00}", customerNotHandle);
 
 		GameObject.Find("AccCoins").GetComponent<Text>().text = string.Format("{0:00}", PlayerPrefs.GetInt("TotalCoins"));

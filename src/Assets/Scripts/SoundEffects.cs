@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public class SoundEffects : MonoBehaviour {
 
@@ -26,8 +27,12 @@ public class SoundEffects : MonoBehaviour {
 	}
 
 	public void audioClipSound(int no,float delay){
+		StartCoroutine (audioplaysoundAfter (no, delay));
+	}
+	IEnumerator audioplaysoundAfter(int no,float delay){
+		yield return new WaitForSeconds (delay);
 		number = no;
-		Invoke ("audioplaysound",delay);
+		audioplaysound ();
 	}
 	public void audioplaysound(){	
 		if (PlayerPrefs.GetInt ("Sound") == 0) {

@@ -272,7 +272,7 @@ public class StoreEconomy : MonoBehaviour, IinAppPurchaseEvents
         MSState.audioClipSound(1, 0);
         if (StaticVariables.categorySelected == 1)
         {
-            if (!StaticVariables.tickBool)
+            if (!obj.transform.GetChild(0).GetComponent<Image>().enabled)
             {
                 StaticVariables.tickBool = true;
                 obj.transform.GetChild(0).GetComponent<Image>().enabled = true;
@@ -285,7 +285,7 @@ public class StoreEconomy : MonoBehaviour, IinAppPurchaseEvents
         }
         else if(StaticVariables.categorySelected == 2)
         {
-            if(!StaticVariables.tickBool)
+            if(!obj.transform.GetChild(0).GetComponent<Image>().enabled)
             {
                 if(PlayerPrefs.GetInt(obj.name) == 1)
                 {
