@@ -146,6 +146,7 @@ public class JobTests : Game
 		Assert.Equal(earned, StaticVariables.CoinsEarnedInLevel);
 		Assert.Equal(1001 + earned, PlayerPrefs.GetInt("TotalCoins"));
 		Assert.Equal((1001 + earned).ToString(), TextOf("AccCoins"));
+		Assert.Equal("01", TextOf("GreenText"));
 	}
 
 	[Fact]
@@ -190,10 +191,11 @@ public class JobTests : Game
 		Assert.False(Find("BackgroundMusic").GetComponent<AudioSource>().isPlaying);
 		Assert.Equal(516f, Find("HomeButtonN").transform.localPosition.x);
 
-		Do("call GamePlayScript.pauseButtonClick PauseButton");
+		Do("call CollisionCheck.IconsClicked steakIcon", "wait 4.5", "call GamePlayScript.pauseButtonClick PauseButton");
 		float clock = ImageOf("loadingbar").fillAmount;
-		Do("wait 3");
+		Do("wait 15");
 		Assert.Equal(clock, ImageOf("loadingbar").fillAmount);
+		Assert.Equal("game play/steak/cooked", ImageOf("steakItem1").sprite.name);
 		Do("call GamePlayScript.PlayButtonClick PlayButton", "wait 3");
 		Assert.True(ImageOf("loadingbar").fillAmount < clock);
 	}
@@ -213,6 +215,11 @@ public class JobTests : Game
 		Assert.Equal(new Vector3(1095, 0, 0), Find("TvPopup").transform.localPosition);
 		Assert.False(StaticVariables.PauseCharacterAnimAndTime);
 		Assert.False(Find("item0").transform.GetChild(0).GetComponent<Image>().enabled);
+
+		Do("call StoreEconomy.OrderButton", "wait 2", "click item1", "click item2", "call StoreEconomy.DoneButtonClicked DoneButton", "wait 1");
+		Assert.Equal(951 - 50 - 60, PlayerPrefs.GetInt("TotalCoins"));
+		Assert.Equal(30, StaticVariables.ItemsQuantity[1]);
+		Assert.Equal(30, StaticVariables.ItemsQuantity[2]);
 	}
 
 	[Fact]

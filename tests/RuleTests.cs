@@ -56,6 +56,8 @@ public class RuleTests : Game
 		Do("call CollisionCheck.IconsClicked steakIcon", "wait 0.3", "call CollisionCheck.IconsClicked steakIcon", "wait 0.3");
 		Assert.True(ImageOf("steakItem2").enabled);
 		Assert.False(ImageOf("lock1").enabled);
+		Do("call GamePlayScript.ReplayButtonClick", "wait 0.1");
+		Assert.False(ImageOf("lock1").enabled);
 	}
 
 	[Fact]
@@ -76,12 +78,35 @@ public class RuleTests : Game
 		for (int fries = 0; fries < 3; fries++) Do("call CollisionCheck.IconsClicked friesMachine", "wait 2");
 		Assert.Equal(1, PlayerPrefs.GetInt("FriesHolderUnlocked"));
 		Assert.Equal(2, StaticVariables.friesTrayCount);
+		Do("call GamePlayScript.ReplayButtonClick", "wait 0.1");
+		Assert.False(ImageOf("lockFries1").enabled);
+		Assert.True(ImageOf("lockFries2").enabled);
+
+		PlayerPrefs.SetInt("Fries2Unlock", 0);
+		PlayerPrefs.SetInt("FriesHolderUnlocked", 0);
+		PlayLevel(StaticVariables.ItemsUnlockAccLevels[2] + 1);
+		Assert.Equal(1, PlayerPrefs.GetInt("FriesHolderUnlocked"));
 
 		PlayLevel(StaticVariables.ItemsUnlockAccLevels[5]);
 		for (int fries = 0; fries < 4; fries++) Do("call CollisionCheck.IconsClicked friesMachine", "wait 2");
 		Assert.Equal(2, PlayerPrefs.GetInt("FriesHolderUnlocked"));
 		Assert.Equal(3, StaticVariables.friesTrayCount);
 		Assert.True(ImageOf("friesItem3").enabled);
+	}
+
+	[Fact]
+	public void A_coffee_served_in_either_drink_slot_refills_the_customers_patience()
+	{
+		PlayLevel(1);
+		Do("wait 20");
+		GamePlayScript.OtherRecipeItems2 = 3;
+		Do("drop coffeeCup Maincharacter2", "wait 0.6");
+		Assert.True(ImageOf("Maincharacter2/4").fillAmount > 0.99f);
+
+		GamePlayScript.OtherRecipeItems3 = 1;
+		GamePlayScript.ThirdRecipeItems3 = 3;
+		Do("wait 6", "drop coffeeCup Maincharacter3", "wait 0.6");
+		Assert.True(ImageOf("Maincharacter3/4").fillAmount > 0.99f);
 	}
 
 	[Fact]
