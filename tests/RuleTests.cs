@@ -28,6 +28,17 @@ public class RuleTests : Game
 	}
 
 	[Fact]
+	public void A_customer_served_its_last_two_items_at_once_leaves_once()
+	{
+		PlayLevel(1);
+		int seat = WaitForCustomer();
+		Do("call CollisionCheck.IconsClicked steakIcon");
+		MakeBurger();
+		Do("drop bunItem1 Maincharacter" + seat, "drop steakItem1 Maincharacter" + seat, "wait 1");
+		Assert.Equal("01", TextOf("GreenText"));
+	}
+
+	[Fact]
 	public void The_second_and_third_plates_open_at_their_unlock_levels()
 	{
 		PlayLevel(StaticVariables.ItemsUnlockAccLevels[0] - 1);

@@ -178,6 +178,7 @@ public partial class CollisionCheck :MonoBehaviour {
             if (StaticVariables.orderServingCount1 == -1)
             {
                 print("Char 1 Finished");
+                StaticVariables.orderServingCount1--;
                 StartCoroutine("CharacterPostionSet", GameObject.Find("Maincharacter1"));
             }
         }
@@ -186,6 +187,7 @@ public partial class CollisionCheck :MonoBehaviour {
             if (StaticVariables.orderServingCount2 == -1)
             {
                 print("Char 2 Finished");
+                StaticVariables.orderServingCount2--;
                 StartCoroutine("CharacterPostionSet", GameObject.Find("Maincharacter2"));
             }
         }
@@ -194,6 +196,7 @@ public partial class CollisionCheck :MonoBehaviour {
             if (StaticVariables.orderServingCount3 == -1)
             {
                 print("Char 3 Finished");
+                StaticVariables.orderServingCount3--;
                 StartCoroutine("CharacterPostionSet", GameObject.Find("Maincharacter3"));
             }
         }
@@ -202,6 +205,7 @@ public partial class CollisionCheck :MonoBehaviour {
             if (StaticVariables.orderServingCount4 == -1)
             {
                 print("Char 4 Finished");
+                StaticVariables.orderServingCount4--;
                 StartCoroutine("CharacterPostionSet", GameObject.Find("Maincharacter4"));
             }
         }
