@@ -170,6 +170,12 @@ public class JobTests : Game
 		Assert.Equal(1, PlayerPrefs.GetInt("Level"));
 		Assert.Contains("Ads: interstitial asked for at Pause", Output);
 
+		Do("call GamePlayScript.ReplayButtonClick", "wait 1", "call CollisionCheck.skipButtonClicked", "call GamePlayScript.TaskOKButton");
+		ServeACustomer();
+		Do("wait 1");
+		Assert.Equal("30", TextOf("LevelCompletePopup/0"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Level"));
+
 		Do("call GamePlayScript.NextLevel", "wait 0.1");
 		Assert.Equal(2, StaticVariables.LevelSelect);
 		Assert.Equal(0, StaticVariables.CoinsEarnedInLevel);

@@ -139,7 +139,8 @@ public class GamePlayScript : MonoBehaviour {
 
 		if (StaticVariables.CoinsEarnedInLevel >= StaticVariables.LevelTarget[StaticVariables.LevelSelect-1] && !(GameObject.Find("TransBg").GetComponent<Image>().enabled) ){
 			MSState.audioClipSound(9,0);
-			PlayerPrefs.SetInt ("Level", PlayerPrefs.GetInt ("Level") + 1);
+			if (StaticVariables.LevelSelect > PlayerPrefs.GetInt ("Level"))
+				PlayerPrefs.SetInt ("Level", PlayerPrefs.GetInt ("Level") + 1);
 			GameObject.Find("LevelCompletePopup").transform.GetChild(0).GetComponent<Text>().text = string.Format("{0:00}", StaticVariables.LevelTarget[StaticVariables.LevelSelect-1]);
 			GameObject.Find("LevelCompletePopup").transform.GetChild(1).GetComponent<Text>().text = string.Format("{0:00}", StaticVariables.CoinsEarnedInLevel);
 			GameObject.Find("LevelCompletePopup").transform.GetChild(2).GetComponent<Text>().text = string.Format("{0:00}", PlayerPrefs.GetInt("TotalCoins"));
