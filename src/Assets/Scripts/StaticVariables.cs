@@ -119,7 +119,7 @@ public class StaticVariables {
 	public static bool stopBurntSteak1, stopBurntSteak2, stopBurntSteak3;
 
 	//-------------------------------------STORE--------------------------------------------//
-	public static bool defaulClicked, tvPopupBool, tickBool;
+	public static bool defaulClicked, tvPopupBool;
 	public static int stockCount, storeCount, coinsCount;
 	public static int categorySelected;
 	public static int swipePanelInt;
@@ -181,9 +181,8 @@ public class StaticVariables {
 		ResetCalculatedAmount ();
 	}
 
-	// the basket back to empty: nothing ticked, nothing to pay
+	// the basket back to empty: nothing to pay
 	public static void ResetCalculatedAmount(){
 		calculatedAmount = 0;
-		tickBool = false;
 	}
 }

@@ -274,12 +274,10 @@ public class StoreEconomy : MonoBehaviour, IinAppPurchaseEvents
         {
             if (!obj.transform.GetChild(0).GetComponent<Image>().enabled)
             {
-                StaticVariables.tickBool = true;
                 obj.transform.GetChild(0).GetComponent<Image>().enabled = true;
             }
             else
             {
-                StaticVariables.tickBool = false;
                 obj.transform.GetChild(0).GetComponent<Image>().enabled = false;
             }
         }
@@ -328,13 +326,11 @@ public class StoreEconomy : MonoBehaviour, IinAppPurchaseEvents
 
                 else
                 {
-                    StaticVariables.tickBool = true;
                     obj.transform.GetChild(0).GetComponent<Image>().enabled = true;
                 }
             }
             else
             {
-                StaticVariables.tickBool = false;
                 obj.transform.GetChild(0).GetComponent<Image>().enabled = false;
             }
 
