@@ -51,8 +51,8 @@ public class StoreEconomy : MonoBehaviour, IinAppPurchaseEvents
     {
         yield return new WaitForSeconds(1);
         TvPopup.AddComponent<TweenPosition>();
-        TvPopup.GetComponent<TweenPosition>().@from = new UnityEngine.Vector3(1095,0,0);
-        TvPopup.GetComponent<TweenPosition>().to = new UnityEngine.Vector3(0, 0, 0);
+        TvPopup.GetComponent<TweenPosition>().from = new Vector3(1095,0,0);
+        TvPopup.GetComponent<TweenPosition>().to = new Vector3(0, 0, 0);
         TvPopup.GetComponent<TweenPosition>().duration = 0.5f;
         TvPopup.GetComponent<TweenPosition>().method = UITweener.Method.BounceIn;
 
@@ -137,7 +137,7 @@ public class StoreEconomy : MonoBehaviour, IinAppPurchaseEvents
                 StaticVariables.stockCount++;
             }
 
-            StartCoroutine("DisableScreens", (object)image.gameObject);
+            StartCoroutine("DisableScreens", image.gameObject);
         }
         else if (image.name == "StoreButton")
         {
@@ -216,7 +216,7 @@ public class StoreEconomy : MonoBehaviour, IinAppPurchaseEvents
                 StaticVariables.storeCount++;
             }
 
-            StartCoroutine("DisableScreens", (object)image.gameObject);
+            StartCoroutine("DisableScreens", image.gameObject);
 
         }
         else if (image.name == "CoinsButton")
@@ -262,7 +262,7 @@ public class StoreEconomy : MonoBehaviour, IinAppPurchaseEvents
                 }
 
             }
-            StartCoroutine("DisableScreens", (object)image.gameObject);
+            StartCoroutine("DisableScreens", image.gameObject);
         }
     }
 
@@ -319,7 +319,7 @@ public class StoreEconomy : MonoBehaviour, IinAppPurchaseEvents
                     else if (obj.name == "storeItem7")
                         GameObject.Find("Telephone").GetComponent<Image>().sprite = Resources.Load<Sprite>("game play/Popups/Store_popup/StoreImages/image6");
 
-                    StartCoroutine("AlreadyBoughtItemsPopup", (object)alreadyBoughtPopup.gameObject);
+                    StartCoroutine("AlreadyBoughtItemsPopup", alreadyBoughtPopup.gameObject);
                     GameObject.Find("DoneButton").GetComponent<Button>().interactable = false;
 
                 }
@@ -510,7 +510,7 @@ public class StoreEconomy : MonoBehaviour, IinAppPurchaseEvents
             print("Sorry,You dont have enough money.");
             StaticVariables.calculatedAmount = 0;
             GameObject.Find("DoneButton").GetComponent<Button>().interactable = false;
-            StartCoroutine("OutOfCoinsPopupOpenAnim", (object)outOfCoinsPopup.gameObject);
+            StartCoroutine("OutOfCoinsPopupOpenAnim", outOfCoinsPopup.gameObject);
         }
         else if(StaticVariables.calculatedAmount <= PlayerPrefs.GetInt("TotalCoins"))
         {
